@@ -1,0 +1,56 @@
+using Eco.Shared.Utils;
+
+using Eco.Gameplay.Blocks;
+using Eco.Gameplay.Interactions;
+using Eco.Gameplay.Items;
+using Eco.Gameplay.Items.Recipes;
+using Eco.Gameplay.Skills;
+using Eco.Gameplay.Players;
+
+using Eco.Shared.Localization;
+using Eco.Gameplay.Systems.Chat;
+using Eco.Gameplay.Systems.TextLinks;
+using Eco.World;
+using Eco.World.Blocks;
+using Eco.EGTools.Core.Resolvers;
+using Eco.Gameplay.Components;
+using Eco.TD.Items.Recipes;
+
+namespace Eco.TD.Mods.Recycling
+{
+    [RequiresSkill(typeof(TDRecyclingSkill), 1)]
+    public class TDCompostSpoiledFoodRecipe : RecipeFamily, IConfigurableRecipe
+    {
+        private static RecipeDefaultModel Defaults => new()
+        {
+            ModelType = typeof(TDCompostSpoiledFoodRecipe).Name,
+            Assembly = typeof(TDCompostSpoiledFoodRecipe).AssemblyQualifiedName,
+            HiddenName = "Compost Spoiled Food",
+            LocalizableName = Localizer.DoStr("Compost Spoiled Food"),
+            IngredientList = new() { new EGIngredient("SpoiledFoodItem", false, 100, true),
+                                    new EGIngredient("DirtItem", false, 2, true) },
+            ProductList = new() {   new EGCraftable("CompostItem", 10) },
+            BaseExperienceOnCraft = 8,
+            BaseLabor = 40,
+            LaborIsStatic = false,
+            BaseCraftTime = 15,
+            CraftTimeIsStatic = false,
+            CraftingStation = "TDRecyclingCompostBinItem",
+            RequiredSkillType = typeof(TDRecyclingSkill),
+            RequiredSkillLevel = 2,
+            IngredientImprovementTalents = typeof(TDRecyclingLavishResourcesTalent),
+            SpeedImprovementTalents = new[] { typeof(TDRecyclingFocusedSpeedTalent), typeof(TDRecyclingParallelSpeedTalent) }
+        };
+
+        static TDCompostSpoiledFoodRecipe() => EGRecipeResolver.AddDefaults(Defaults);
+
+        public TDCompostSpoiledFoodRecipe()
+        {
+            Recipes = EGRecipeResolver.Obj.ResolveRecipe(this);
+            LaborInCalories = EGRecipeResolver.Obj.ResolveLabor(this);
+            CraftMinutes = EGRecipeResolver.Obj.ResolveCraftMinutes(this);
+            Initialize(EGRecipeResolver.Obj.ResolveRecipeName(this), GetType());
+            CraftingComponent.AddRecipe(EGRecipeResolver.Obj.ResolveStation(this), this);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Eco.Gameplay.Items;
+using Eco.Gameplay.Items.Recipes;
+using Eco.EGTools.Core.Resolvers;
+using Eco.Gameplay.Skills;
+using Eco.Gameplay.Components;
+using Eco.Mods.TechTree;
+using Eco.Shared.Localization;
+
+namespace Eco.TD.Mods.Recycling
+{
+    [RequiresSkill(typeof(TDRecyclingSkill), 4)]
+    public class TDBasicEngineeringUpgradeRecyclingRecipe : RecipeFamily, IConfigurableRecipe
+    {
+        private static RecipeDefaultModel Defaults
+        {
+            get
+            {
+                var defaults = new RecipeDefaultModel()
+                {
+                    ModelType = typeof(TDBasicEngineeringUpgradeRecyclingRecipe).Name,
+                    Assembly = typeof(TDBasicEngineeringUpgradeRecyclingRecipe).AssemblyQualifiedName,
+
+                    HiddenName = "Basic Engineering Upgrade Recycling",
+
+                    LocalizableName = Localizer.DoStr("Basic Engineering Upgrade Recycling"),
+                    IngredientList = new List<EGIngredient> { new EGIngredient("BasicEngineeringUpgradeItem", false, 1) },
+                    ProductList = new List<EGCraftable> { new EGCraftable("BasicUpgradeLvl4Item", 1) },
+                    BaseExperienceOnCraft = 4,
+                    BaseLabor = 3000,
+                    LaborIsStatic = false,
+                    BaseCraftTime = 10,
+                    CraftTimeIsStatic = false,
+                    CraftingStation = "TDRecyclingTableItem",
+
+                    RequiredSkillType = typeof(TDRecyclingSkill),
+                    RequiredSkillLevel = 4,
+
+                    IngredientImprovementTalents = typeof(TDRecyclingLavishResourcesTalent),
+                    SpeedImprovementTalents = new Type[] { typeof(TDRecyclingFocusedSpeedTalent), typeof(TDRecyclingParallelSpeedTalent) },
+                };
+                return defaults;
+            }
+        }
+
+        static TDBasicEngineeringUpgradeRecyclingRecipe() { EGRecipeResolver.AddDefaults(Defaults); }
+
+        public TDBasicEngineeringUpgradeRecyclingRecipe()
+        {
+            this.Recipes = EGRecipeResolver.Obj.ResolveRecipe(this);
+            this.LaborInCalories = EGRecipeResolver.Obj.ResolveLabor(this);
+            this.CraftMinutes = EGRecipeResolver.Obj.ResolveCraftMinutes(this);
+            this.ExperienceOnCraft = EGRecipeResolver.Obj.ResolveExperience(this);
+            this.Initialize(EGRecipeResolver.Obj.ResolveRecipeName(this), GetType());
+            CraftingComponent.AddRecipe(EGRecipeResolver.Obj.ResolveStation(this), this);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Eco.Core.Items;
+using Eco.Gameplay.Items;
+using Eco.Shared.Localization;
+using Eco.Shared.Serialization;
+
+namespace Eco.TD.Mods.Recycling
+{
+    [Serialized]
+    [LocDisplayName("Softwood Scrap")]
+    [Weight(250)]
+    [Ecopedia("Items", "Products", true, true, null)]
+    [LocDescription("Softwood Scrap from Recycling")]
+    public class TDSoftwoodScrapItem : Item { }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using Eco.EGTools.Core.Resolvers;
+using Eco.Gameplay.Components;
+using Eco.Gameplay.Items;
+using Eco.Gameplay.Items.Recipes;
+using Eco.Gameplay.Skills;
+using Eco.Shared.Localization;
+using Eco.Shared.Serialization;
+using Eco.Shared.Utils;
+using Eco.Core.Items;
+
+namespace Eco.TD.Mods.Recycling
+{
+    [RequiresSkill(typeof(TDRecyclingSkill), 2)]
+    public class TDDerpyHatRecyclingRecipe : RecipeFamily, IConfigurableRecipe
+    {
+        private static EGTools.Core.Resolvers.RecipeDefaultModel Defaults => new RecipeDefaultModel
+        {
+            ModelType = typeof(TDDerpyHatRecyclingRecipe).Name,
+            Assembly = typeof(TDDerpyHatRecyclingRecipe).AssemblyQualifiedName,
+            HiddenName = "Derpy Hat Recycling",
+            LocalizableName = (string)Localizer.DoStr("Derpy Hat Recycling"),
+            IngredientList = new List<EGIngredient>() { new EGIngredient("DerpyHatItem", false, 1f, false) },
+            ProductList = new List<EGCraftable>()
+            {
+                new EGCraftable("TDLeatherScrapItem", 1f),
+                new EGCraftable("TDFabricScrapItem", 2f)
+            },
+            BaseExperienceOnCraft = 4,
+            BaseLabor = 25,
+            LaborIsStatic = false,
+            BaseCraftTime = 2,
+            CraftTimeIsStatic = false,
+            CraftingStation = "TDRecyclingTableItem",
+            RequiredSkillType = typeof(TDRecyclingSkill),
+            RequiredSkillLevel = 2,
+            IngredientImprovementTalents = typeof(TDRecyclingLavishResourcesTalent),
+            SpeedImprovementTalents = new Type[]
+            {
+                typeof(TDRecyclingFocusedSpeedTalent),
+                typeof(TDRecyclingParallelSpeedTalent),
+            },
+
+        };
+
+        static TDDerpyHatRecyclingRecipe()
+        {
+            EGRecipeResolver.AddDefaults(Defaults);
+        }
+
+
+        public TDDerpyHatRecyclingRecipe()
+        {
+            this.Recipes = AutoSingleton<EGRecipeResolver>.Obj.ResolveRecipe(this);
+
+            this.LaborInCalories = AutoSingleton<EGRecipeResolver>.Obj.ResolveLabor(this);
+
+            this.CraftMinutes = AutoSingleton<EGRecipeResolver>.Obj.ResolveCraftMinutes(this);
+
+            this.ExperienceOnCraft = AutoSingleton<EGRecipeResolver>.Obj.ResolveExperience(this);
+
+            this.Initialize(AutoSingleton<EGRecipeResolver>.Obj.ResolveRecipeName(this), GetType());
+
+            CraftingComponent.AddRecipe(AutoSingleton<EGRecipeResolver>.Obj.ResolveStation(this), this);
+        }
+    }
+}
