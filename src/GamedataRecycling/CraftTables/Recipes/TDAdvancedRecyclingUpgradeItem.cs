@@ -22,7 +22,6 @@ using Eco.Shared.Utils;
 using Eco.World;
 using Eco.World.Blocks;
 using static Eco.Gameplay.Components.RoadComponent;
-using Gameplay.Recipes;
 using Eco.Gameplay.Modules.Station.Components;
 
 namespace Eco.TD.Mods.Recycling
@@ -54,7 +53,7 @@ namespace Eco.TD.Mods.Recycling
         public override void SetStationType(TDRecyclingAWorktableObjectBase upgradedStation)
         {
             Log.WriteLine(Localizer.DoStr($"Station Type is: {upgradedStation}"));
-            upgradedStation.StationType = TDRecyclingAWorktableObjectBase.StationType.Advanced;
+            upgradedStation.CurrentStationType = TDRecyclingAWorktableObjectBase.StationType.Advanced;
         }
         [Eco.Shared.Serialization.Serialized]
         [SyncToView]

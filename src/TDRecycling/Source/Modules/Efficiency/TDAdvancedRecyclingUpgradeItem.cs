@@ -12,7 +12,7 @@ namespace Eco.TD.Mods.Recycling
     [Weight(1)]
     [Ecopedia("Upgrade Modules", "Specialty Upgrades", true, true, null)]
     [Tag("Upgrade")]
-    public class TDAdvancedRecyclingUpgradeItem : EfficiencyModule
+    public partial class TDAdvancedRecyclingUpgradeItem
     {
         public TDAdvancedRecyclingUpgradeItem() : base(ModuleTypes.ResourceEfficiency | ModuleTypes.SpeedEfficiency, 0.55f, typeof(TDRecyclingSkill), percentBonusPerLevel:0.5f) { }
     }

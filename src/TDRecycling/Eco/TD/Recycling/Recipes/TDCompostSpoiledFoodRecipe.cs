@@ -14,7 +14,6 @@ using Eco.World;
 using Eco.World.Blocks;
 using Eco.EGTools.Core.Resolvers;
 using Eco.Gameplay.Components;
-using Eco.TD.Items.Recipes;
 
 namespace Eco.TD.Mods.Recycling
 {
@@ -49,6 +48,7 @@ namespace Eco.TD.Mods.Recycling
             Recipes = EGRecipeResolver.Obj.ResolveRecipe(this);
             LaborInCalories = EGRecipeResolver.Obj.ResolveLabor(this);
             CraftMinutes = EGRecipeResolver.Obj.ResolveCraftMinutes(this);
+            ExperienceOnCraft = EGRecipeResolver.Obj.ResolveExperience(this);
             Initialize(EGRecipeResolver.Obj.ResolveRecipeName(this), GetType());
             CraftingComponent.AddRecipe(EGRecipeResolver.Obj.ResolveStation(this), this);
         }

@@ -14,7 +14,6 @@ using Eco.World;
 using Eco.World.Blocks;
 using Eco.EGTools.Core.Resolvers;
 using Eco.Gameplay.Components;
-using Eco.TD.Items.Recipes;
 
 namespace Eco.TD.Mods.Recycling
 {
