@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using Eco.Gameplay.DynamicValues;
 using Eco.Gameplay.Items;
+using Eco.Gameplay.Players;
 using Eco.Gameplay.Skills;
 using Eco.Shared.Localization;
 
@@ -14,12 +15,14 @@ namespace Eco.Gameplay.DynamicValues
     public interface IDynamicValue
     {
         float GetBaseValue { get; }
+        float GetCurrentValue(User user);
     }
 
     public class ConstantValue : IDynamicValue
     {
         public ConstantValue(float value) => this.GetBaseValue = value;
         public float GetBaseValue { get; }
+        public float GetCurrentValue(User user) => this.GetBaseValue;
     }
 
     /// <summary>A base value that the skill (and the talents) named with it modify for a crafter.</summary>
@@ -35,13 +38,20 @@ namespace Eco.Gameplay.DynamicValues
         public float GetBaseValue { get; }
         public Type SkillType { get; }
         public Type[] TalentTypes { get; }
+
+        /// <summary>The base × the skill's multiplier at the user's level × the value of each of these talents that the user has.</summary>
+        public float GetCurrentValue(User user)
+        {
+            var factor = (Item.Get(this.SkillType) as Skill)?.MultiStrategy?.GetFactor(user.Skillset.GetLevel(this.SkillType)) ?? 1;
+            return user.Talents.Where(t => this.TalentTypes.Contains(t.GetType())).Aggregate(this.GetBaseValue * factor, (value, talent) => value * talent.Value);
+        }
     }
 
     public class MultiplicativeStrategy
     {
         private readonly float[] factors;
         public MultiplicativeStrategy(float[] factors) => this.factors = factors;
-        public float GetFactor(int level) => this.factors[Math.Clamp(level, 0, this.factors.Length - 1)];
+        public float GetFactor(int level) => this.factors[level];
     }
 
     public class AdditiveStrategy

@@ -59,7 +59,20 @@ namespace Eco.Gameplay.Players
 
     public class Skillset
     {
+        private readonly User user;
+        private readonly Dictionary<Type, int> levels = new();
         private readonly Dictionary<Type, float> experience = new();
+
+        public Skillset(User user) => this.user = user;
+
+        public int GetLevel(Type skillType) => this.levels.GetValueOrDefault(skillType);
+
+        /// <summary>The server's level-up: the skill's level rises by one, then the skill's OnLevelUp runs.</summary>
+        public void LevelUp(Type skillType)
+        {
+            this.levels[skillType] = this.GetLevel(skillType) + 1;
+            ((Skill)Item.Get(skillType)).OnLevelUp(this.user);
+        }
 
         public void AddExperience(Type skillType, float amount, LocString reason)
             => this.experience[skillType] = this.GetExperience(skillType) + amount;
@@ -69,6 +82,9 @@ namespace Eco.Gameplay.Players
 
     public class User
     {
-        public Skillset Skillset { get; } = new();
+        public User() => this.Skillset = new Skillset(this);
+
+        public Skillset Skillset { get; }
+        public List<Talent> Talents { get; } = new();
     }
 }
