@@ -70,6 +70,9 @@ namespace Eco.Gameplay.Components
             this.Slots = slots;
             this.FuelTags = fuelTags;
         }
+
+        /// <summary>Whether the item may go in as fuel: one of its tags is a fuel tag.</summary>
+        public bool Accepts(Item item) => item.Tags().Intersect(this.FuelTags).Any();
     }
 
     public class FuelConsumptionComponent : WorldObjectComponent

@@ -89,8 +89,21 @@ namespace Eco.Gameplay.Items
     public class Inventory
     {
         private readonly List<InventoryRestriction> restrictions = new();
-        public IEnumerable<InventoryRestriction> Restrictions => this.restrictions;
+        private readonly Dictionary<Type, int> quantities = new();
+
         public void AddInvRestriction(InventoryRestriction restriction) => this.restrictions.Add(restriction);
+
+        public int Quantity(Item item) => this.quantities.GetValueOrDefault(item.GetType());
+
+        /// <summary>A player drops items in: they go in only where every restriction accepts that many of the item.</summary>
+        public bool TryAddItems(Item item, int quantity)
+        {
+            var held = this.Quantity(item);
+            if (this.restrictions.Any(r => held + quantity > r.MaxAccepted(item, held)))
+                return false;
+            this.quantities[item.GetType()] = held + quantity;
+            return true;
+        }
     }
 }
 
