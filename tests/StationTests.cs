@@ -59,5 +59,27 @@ namespace TDRecycling.Tests
             Assert.Equal("- Decreases total shelf life by: 80%", TDDecayBinItem.UpdateTooltip());
             Assert.Equal("Consumes: 50w of Heat power from fuel.", TDRecyclingFurnaceItem.PowerConsumptionTooltip());
         }
+
+        [Fact]
+        public void AdvancedUpgradeMakesARecyclingTableAdvanced()
+        {
+            var table = Place<TDRecyclingTableObject>();
+
+            Assert.True(table.GetComponent<PluginModulesComponent>().Install(new TDAdvancedRecyclingUpgradeItem()));
+            Assert.Equal(TDRecyclingAWorktableObjectBase.StationType.Advanced, table.CurrentStationType);
+        }
+
+        [Fact]
+        public void AdvancedUpgradeIsRefusedByOtherStationsAndByATableThatHoldsOne()
+        {
+            var laboratory = ((WorldObjectItem)Item.Get(typeof(LaboratoryItem))).Place().GetComponent<PluginModulesComponent>();
+            Assert.False(laboratory.Install(new TDAdvancedRecyclingUpgradeItem()));
+            Assert.Empty(laboratory.Helper.Modules);
+
+            var table = Place<TDRecyclingTableObject>().GetComponent<PluginModulesComponent>();
+            Assert.True(table.Install(new TDAdvancedRecyclingUpgradeItem()));
+            Assert.False(table.Install(new TDAdvancedRecyclingUpgradeItem()));
+            Assert.Single(table.Helper.Modules);
+        }
     }
 }

@@ -91,6 +91,16 @@ namespace Eco.Gameplay.Components
     public class PluginModulesComponent : WorldObjectComponent
     {
         public Modules.PluginModuleHelper Helper { get; } = new();
+
+        /// <summary>A player puts a module in the upgrade slot: it goes in only where its AreIncompatible answers Neither.</summary>
+        public bool Install(Modules.EfficiencyModule module)
+        {
+            if (module.AreIncompatible(this.Parent) != Modules.Target.Neither)
+                return false;
+            this.Helper.Modules.Add(module);
+            module.OnInstalled(this.Parent);
+            return true;
+        }
     }
 
     public class OnOffComponent : WorldObjectComponent { }

@@ -27,6 +27,7 @@ namespace Eco.Gameplay.Modules
 
         public virtual Target AreIncompatible(WorldObject newObj) => Target.Neither;
         public IEnumerable<string> IncompatibleTags() => Enumerable.Empty<string>();
+        internal virtual void OnInstalled(WorldObject station) { }
     }
 
     public class PluginModuleHelper
@@ -45,6 +46,13 @@ namespace Eco.Gameplay.Modules.Station.Components
             : base(moduleTypes, efficiencyMultiplier, skillType, percentBonusPerLevel) { }
 
         public abstract void SetStationType(TStation upgradedStation);
+
+        /// <summary>Installed on its kind of station, the upgrade sets that station's type.</summary>
+        internal override void OnInstalled(WorldObject station)
+        {
+            if (station is TStation upgraded)
+                this.SetStationType(upgraded);
+        }
     }
 }
 

@@ -23,7 +23,7 @@ namespace Eco.TD.Mods.Recycling
     [RequireComponent(typeof(ForSaleComponent))]
     [Tag("Usable")]
     [Ecopedia("Work Stations", "Craft Tables", createAsSubPage: false, searchName: "Compost Bin Item")]
-    public partial class TDRecyclingCompostBinObject : WorldObject, IRepresentsItem
+    public partial class TDRecyclingCompostBinObject : TDRecyclingAWorktableObjectBase, IRepresentsItem
     {
         public override LocString DisplayName { get { return Localizer.DoStr("Compost Bin"); } }
         public override TableTextureMode TableTexture => TableTextureMode.Wood;

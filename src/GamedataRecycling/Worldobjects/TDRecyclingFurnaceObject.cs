@@ -37,7 +37,7 @@ namespace Eco.TD.Mods.Recycling
     [RequireComponent(typeof(ForSaleComponent))]
     [Tag("Usable")]
     [Ecopedia("Work Stations", "Craft Tables", createAsSubPage: false, searchName: "Recycling Furnace Item")]
-    public partial class TDRecyclingFurnaceObject : WorldObject, IRepresentsItem
+    public partial class TDRecyclingFurnaceObject : TDRecyclingAWorktableObjectBase, IRepresentsItem
     {
         public override LocString DisplayName { get { return Localizer.DoStr("Recycling Furnace"); } }
         public override TableTextureMode TableTexture => TableTextureMode.Metal;

@@ -24,7 +24,7 @@ namespace Eco.TD.Mods.Recycling
     [RequireComponent(typeof(ForSaleComponent))]
     [Tag("Usable")]
     [Ecopedia("Work Stations", "Craft Tables", createAsSubPage: false, searchName: "Recycling Table Item")]
-    public partial class TDRecyclingTableObject : WorldObject, IRepresentsItem
+    public partial class TDRecyclingTableObject : TDRecyclingAWorktableObjectBase, IRepresentsItem
     {
         public override LocString DisplayName { get { return Localizer.DoStr("Recycling Table"); } }
         public override TableTextureMode TableTexture => TableTextureMode.Wood;
