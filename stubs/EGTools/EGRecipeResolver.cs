@@ -73,7 +73,7 @@ namespace Eco.EGTools.Core.Resolvers
         {
             var defaults = Get(family);
             var ingredients = defaults.IngredientList.Select(i => Ingredient(defaults, i)).ToList();
-            var products = defaults.ProductList.Select(p => new CraftingElement(ItemType(defaults, p.Name), p.Amount)).ToList();
+            var products = defaults.ProductList.Select(p => new CraftingElement(ItemNamed(defaults, p.Name).GetType(), p.Amount)).ToList();
             var recipe = new Recipe();
             recipe.Init(defaults.HiddenName, Localizer.DoStr(defaults.LocalizableName), ingredients, products);
             return new List<Recipe> { recipe };
@@ -101,7 +101,7 @@ namespace Eco.EGTools.Core.Resolvers
         public Type ResolveStation(RecipeFamily family)
         {
             var defaults = Get(family);
-            return Item.Get(ItemType(defaults, defaults.CraftingStation)) is WorldObjectItem station
+            return ItemNamed(defaults, defaults.CraftingStation) is WorldObjectItem station
                 ? station.WorldObjectType
                 : throw new InvalidOperationException($"{defaults.ModelType}: {defaults.CraftingStation} places no world object.");
         }
@@ -115,10 +115,10 @@ namespace Eco.EGTools.Core.Resolvers
             var talent = ingredient.IsStatic ? null : defaults.IngredientImprovementTalents;
             return ingredient.IsTag
                 ? new IngredientElement(ingredient.Name, ingredient.Volume, skill, talent)
-                : new IngredientElement(ItemType(defaults, ingredient.Name), ingredient.Volume, skill, talent);
+                : new IngredientElement(ItemNamed(defaults, ingredient.Name).GetType(), ingredient.Volume, skill, talent);
         }
 
-        private static Type ItemType(RecipeDefaultModel defaults, string name)
-            => Item.Get(name)?.GetType() ?? throw new InvalidOperationException($"{defaults.ModelType}: {name} is no item.");
+        private static Item ItemNamed(RecipeDefaultModel defaults, string name)
+            => Item.Get(name) ?? throw new InvalidOperationException($"{defaults.ModelType}: {name} is no item.");
     }
 }
