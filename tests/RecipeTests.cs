@@ -36,6 +36,13 @@ namespace TDRecycling.Tests
         }
 
         [Fact]
+        public void RecyclingTableRecipesTakeTheObjectTheyAreNamedForAtTheirLevel()
+        {
+            Assert.IsType<LightBackpackItem>(Assert.Single(LandedOn<TDRecyclingTableObject>(new TDLightBackpackRecyclingRecipe()).Ingredients).Item);
+            Assert.Equal(5, Assert.Single(new TDRecycleLimestoneOwlStatueRecipe().RequiredSkills).Level);
+        }
+
+        [Fact]
         public void FurnaceDriesWetTailingsAndBreaksTailingsDown()
         {
             var dry = LandedOn<TDRecyclingFurnaceObject>(new TDDryTailingsRecyclingRecipe());

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Eco.Gameplay.Items.Recipes;
 using Eco.Gameplay.Players;
 using Eco.Gameplay.Skills;
 using Eco.Mods.TechTree;
@@ -41,6 +42,9 @@ namespace TDRecycling.Tests
             Assert.Equal(new[] { 0.95, 1, 0.5 }, talented.Zip(plain, (t, p) => Math.Round(t / p, 4)));
             var staticIngredient = new TDTailingsRecyclingRecipe().Recipes[0].Ingredients[0].Quantity;
             Assert.Equal(1, staticIngredient.GetCurrentValue(Recycler(4, new TDRecyclingLavishResourcesTalent())));
+            var upgrades = new RecipeFamily[] { new TDBasicEngineeringUpgradeRecyclingRecipe(), new TDBlacksmithAdvancedUpgradeRecyclingRecipe(), new TDBlacksmithUpgradeRecyclingRecipe(),
+                new TDButcheryUpgradeRecyclingRecipe(), new TDCarpentryAdvancedUpgradeRecyclingRecipe(), new TDCarpentryBasicUpgradeRecyclingRecipe() };
+            Assert.All(upgrades, upgrade => Assert.Equal(1, upgrade.Recipes[0].Ingredients[0].Quantity.GetCurrentValue(Recycler(7))));
         }
 
         [Fact]

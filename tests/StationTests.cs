@@ -56,7 +56,7 @@ namespace TDRecycling.Tests
         [Fact]
         public void TooltipsGiveTheirNumbers()
         {
-            Assert.Equal("- Decreases total shelf life by: 80%", TDDecayBinItem.UpdateTooltip());
+            Assert.Equal("- Decreases total shelf life by: 98%", TDDecayBinItem.UpdateTooltip());
             Assert.Equal("Consumes: 50w of Heat power from fuel.", TDRecyclingFurnaceItem.PowerConsumptionTooltip());
         }
 

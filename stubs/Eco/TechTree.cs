@@ -81,6 +81,7 @@ namespace Eco.Mods.TechTree
     public class IronPipeItem : Item { }
     public class IronPlateItem : Item { }
     public class LatrineItem : Item { }
+    public class LightBackpackItem : Item { }
     public class LimestoneItem : Item { }
     public class LimestoneOtterStatueItem : Item { }
     public class LimestoneOwlStatueItem : Item { }

@@ -20,7 +20,7 @@ namespace Eco.TD.Mods.Recycling
 
         public static LocString UpdateTooltip()
         {
-            return Localizer.Do($"{Localizer.DoStr("Decreases")} total shelf life by: {Text.InfoLight( Text.Percent(0.8f) )}").Dash();
+            return Localizer.Do($"{Localizer.DoStr("Decreases")} total shelf life by: {Text.InfoLight( Text.Percent(0.98f) )}").Dash();
         }
     }
 }

@@ -248,7 +248,7 @@ namespace Eco.TD.Mods.Recycling
         }
     }
     
-    [RequiresSkill(typeof(TDRecyclingSkill), 0)]
+    [RequiresSkill(typeof(TDRecyclingSkill), 5)]
     public class TDRecycleLimestoneOwlStatueRecipe : RecipeFamily , IConfigurableRecipe
     {
         private static RecipeDefaultModel Defaults => new()

@@ -25,7 +25,7 @@ namespace Eco.TD.Mods.Recycling
 					HiddenName = "Blacksmith Advanced Upgrade Recycling",
 
 					LocalizableName = Localizer.DoStr("Blacksmith Advanced Upgrade Recycling"),
-					IngredientList = new List<EGIngredient> { new EGIngredient("BlacksmithAdvancedUpgradeItem", false, 1) },
+					IngredientList = new List<EGIngredient> { new EGIngredient("BlacksmithAdvancedUpgradeItem", false, 1, true) },
 					ProductList = new List<EGCraftable> { new EGCraftable("AdvancedUpgradeLvl4Item", 1) },
 					BaseExperienceOnCraft = 4,
 					BaseLabor = 6000,

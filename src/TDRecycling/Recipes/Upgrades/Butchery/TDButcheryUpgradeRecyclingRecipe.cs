@@ -25,7 +25,7 @@ namespace Eco.TD.Mods.Recycling
 					HiddenName = "Butchery Upgrade Recycling",
 
 					LocalizableName = Localizer.DoStr("Butchery Upgrade Recycling"),
-					IngredientList = new List<EGIngredient> { new EGIngredient("ButcheryUpgradeItem", false, 1) },
+					IngredientList = new List<EGIngredient> { new EGIngredient("ButcheryUpgradeItem", false, 1, true) },
 					ProductList = new List<EGCraftable> { new EGCraftable("BasicUpgradeLvl4Item", 1) },
 					BaseExperienceOnCraft = 4,
 					BaseLabor = 3000,

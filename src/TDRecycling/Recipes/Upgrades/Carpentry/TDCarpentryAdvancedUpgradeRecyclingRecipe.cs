@@ -25,7 +25,7 @@ namespace Eco.TD.Mods.Recycling
 					HiddenName = "Carpentry Advanced Upgrade Recycling",
 
 					LocalizableName = Localizer.DoStr("Carpentry Advanced Upgrade Recycling"),
-					IngredientList = new List<EGIngredient> { new EGIngredient("CarpentryAdvancedUpgradeItem", false, 1) },
+					IngredientList = new List<EGIngredient> { new EGIngredient("CarpentryAdvancedUpgradeItem", false, 1, true) },
 					ProductList = new List<EGCraftable> { new EGCraftable("AdvancedUpgradeLvl4Item", 1) },
 					BaseExperienceOnCraft = 4,
 					BaseLabor = 6000,

@@ -25,7 +25,7 @@ namespace Eco.TD.Mods.Recycling
 					HiddenName = "Carpentry Basic Upgrade Recycling",
 
 					LocalizableName = Localizer.DoStr("Carpentry Basic Upgrade Recycling"),
-					IngredientList = new List<EGIngredient> { new EGIngredient("CarpentryBasicUpgradeItem", false, 1) },
+					IngredientList = new List<EGIngredient> { new EGIngredient("CarpentryBasicUpgradeItem", false, 1, true) },
 					ProductList = new List<EGCraftable> { new EGCraftable("BasicUpgradeLvl4Item", 1) },
 					BaseExperienceOnCraft = 4,
 					BaseLabor = 3000,

@@ -26,7 +26,7 @@ namespace Eco.TD.Mods.Recycling
             Assembly = typeof(TDLightBackpackRecyclingRecipe).AssemblyQualifiedName,
             HiddenName = "Light Backpack Recycling",
             LocalizableName = Localizer.DoStr("Light Backpack Recycling"),
-            IngredientList = new() { new EGIngredient("BasicBackpackItem", false, 1, false) },
+            IngredientList = new() { new EGIngredient("LightBackpackItem", false, 1, false) },
             ProductList = new() {   new EGCraftable("CelluloseFiberItem", 10),
                                     new EGCraftable("TDFabricScrapItem", 10) },
             BaseExperienceOnCraft = 3,
