@@ -44,7 +44,8 @@ namespace TDRecycling.Tests
             Assert.Equal(1, staticIngredient.GetCurrentValue(Recycler(4, new TDRecyclingLavishResourcesTalent())));
             var upgrades = new RecipeFamily[] { new TDBasicEngineeringUpgradeRecyclingRecipe(), new TDBlacksmithAdvancedUpgradeRecyclingRecipe(), new TDBlacksmithUpgradeRecyclingRecipe(),
                 new TDButcheryUpgradeRecyclingRecipe(), new TDCarpentryAdvancedUpgradeRecyclingRecipe(), new TDCarpentryBasicUpgradeRecyclingRecipe() };
-            Assert.All(upgrades, upgrade => Assert.Equal(1, upgrade.Recipes[0].Ingredients[0].Quantity.GetCurrentValue(Recycler(7))));
+            var master = Recycler(7);
+            Assert.All(upgrades, upgrade => Assert.Equal(1, upgrade.Recipes[0].Ingredients[0].Quantity.GetCurrentValue(master)));
         }
 
         [Fact]
