@@ -25,15 +25,11 @@ namespace Eco.Gameplay.Items
 
     public interface IPersistentData { object PersistentData { get; set; } }
 
-    public abstract class Stackable
-    {
-        public string Name => this.GetType().Name;
-    }
-
-    public abstract class Item : Stackable
+    public abstract class Item
     {
         private static readonly Dictionary<string, Item> Registry = new();
 
+        public string Name => this.GetType().Name;
         public virtual LocString DisplayName => Localizer.DoStr(this.GetType().GetCustomAttribute<LocDisplayNameAttribute>()?.Name ?? Text.SplitName(this.GetType(), "Item", "Skill"));
         public virtual ILoc Description => Localizer.DoStr(this.GetType().GetCustomAttribute<LocDescriptionAttribute>()?.Description);
         public virtual int MaxStackSize => 100;

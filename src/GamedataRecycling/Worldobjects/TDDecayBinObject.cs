@@ -33,24 +33,24 @@ namespace Eco.TD.Mods.Recycling
         {
             PublicStorageComponent publicStorageComp = this.GetComponent<PublicStorageComponent>();
             publicStorageComp.Initialize(25);
-            publicStorageComp.Storage.AddInvRestriction(new TDDecyBinRestriction(10));
+            publicStorageComp.Storage.AddInvRestriction(new TDDecayBinRestriction(10));
             publicStorageComp.ShelfLifeMultiplier = 0.02f; //2% of total shelflife
             this.GetComponent<LinkComponent>().Initialize(30f);
         }
 
-        public class TDDecyBinRestriction : InventoryRestriction
+        public class TDDecayBinRestriction : InventoryRestriction
         {
             public override LocString Message => Localizer.DoStr("Decay Bin only accept items that can decay.");
             private int _multiplier;
 
-            public TDDecyBinRestriction(int multiplier)
+            public TDDecayBinRestriction(int multiplier)
             {
                 _multiplier = multiplier;
             }
             
             public override int MaxAccepted(Item item, int currentQuantity)
             {
-                if (item is FoodItem && ((Stackable)item).Name == "SpoiledFoodItem") // Only allow spoiled food.
+                if (item is FoodItem && item.Name == "SpoiledFoodItem") // Only allow spoiled food.
                     return (item.MaxStackSize)*_multiplier;
                 return 0;
             }

@@ -18,7 +18,7 @@ using Eco.Core.IoC;
 namespace Eco.TD.Mods.Recycling
 {
     [RequiresSkill(typeof(TDRecyclingSkill), 4)]
-    public class TDElectronicsUpgradeRecyclingRecipe : RecipeFamily, Eco.EGTools.Core.Resolvers.IConfigurableRecipe
+    public class TDElectronicsUpgradeRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
         private static RecipeDefaultModel Defaults
         {

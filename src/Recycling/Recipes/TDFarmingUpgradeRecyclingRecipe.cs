@@ -18,7 +18,7 @@ using Eco.Core.IoC;
 namespace Eco.TD.Mods.Recycling
 {
     [RequiresSkill(typeof(TDRecyclingSkill), 4)]
-    public class TDFarmingUpgradeRecyclingRecipe : RecipeFamily, Eco.EGTools.Core.Resolvers.IConfigurableRecipe
+    public class TDFarmingUpgradeRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
         private static RecipeDefaultModel Defaults
         {

@@ -18,7 +18,7 @@ using Eco.Core.IoC;
 namespace Eco.TD.Mods.Recycling
 {
     [RequiresSkill(typeof(TDRecyclingSkill), 4)]
-    public class TDGatheringAdvancedUpgradeRecyclingRecipe : RecipeFamily, Eco.EGTools.Core.Resolvers.IConfigurableRecipe
+    public class TDGatheringAdvancedUpgradeRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
         private static RecipeDefaultModel Defaults
         {

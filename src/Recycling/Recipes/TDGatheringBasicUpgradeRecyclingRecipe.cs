@@ -18,7 +18,7 @@ using Eco.Core.IoC;
 namespace Eco.TD.Mods.Recycling
 {
     [RequiresSkill(typeof(TDRecyclingSkill), 4)]
-    public class TDGatheringBasicUpgradeRecyclingRecipe : RecipeFamily, Eco.EGTools.Core.Resolvers.IConfigurableRecipe
+    public class TDGatheringBasicUpgradeRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
         private static RecipeDefaultModel Defaults
         {

@@ -55,7 +55,7 @@ namespace Eco.TD.Mods.Recycling
             Log.WriteLine(Localizer.DoStr($"Station Type is: {upgradedStation}"));
             upgradedStation.CurrentStationType = TDRecyclingAWorktableObjectBase.StationType.Advanced;
         }
-        [Eco.Shared.Serialization.Serialized]
+        [Serialized]
         [SyncToView]
         public object PersistentData { get; set; }
     }

@@ -17,7 +17,7 @@ namespace Eco.TD.Mods.Recycling
 		{
 			get
 			{
-				var defaults = new RecipeDefaultModel()
+				return new RecipeDefaultModel()
 				{
 					ModelType = typeof(TDBlacksmithUpgradeRecyclingRecipe).Name,
 					Assembly = typeof(TDBlacksmithUpgradeRecyclingRecipe).AssemblyQualifiedName,
@@ -40,7 +40,6 @@ namespace Eco.TD.Mods.Recycling
 					IngredientImprovementTalents = typeof(TDRecyclingLavishResourcesTalent),
 					SpeedImprovementTalents = new Type[] { typeof(TDRecyclingFocusedSpeedTalent), typeof(TDRecyclingParallelSpeedTalent) },
 				};
-				return defaults;
 			}
 		}
 

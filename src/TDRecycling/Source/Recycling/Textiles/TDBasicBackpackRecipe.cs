@@ -15,12 +15,12 @@ namespace Eco.TD.Mods.Recycling
     [RequiresSkill(typeof(TDRecyclingSkill), 2)]
     public class TDBasicBackpackRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
-        private static EGTools.Core.Resolvers.RecipeDefaultModel Defaults => new RecipeDefaultModel
+        private static RecipeDefaultModel Defaults => new RecipeDefaultModel
         {
             ModelType = typeof(TDBasicBackpackRecyclingRecipe).Name,
             Assembly = typeof(TDBasicBackpackRecyclingRecipe).AssemblyQualifiedName,
             HiddenName = "Basic Backpack Recycling",
-            LocalizableName = (string)Localizer.DoStr("Basic Backpack Recycling"),
+            LocalizableName = Localizer.DoStr("Basic Backpack Recycling"),
             IngredientList = new List<EGIngredient>() { new EGIngredient("BasicBackpackItem", false, 1f, false) },
             ProductList = new List<EGCraftable>()
             {

@@ -15,12 +15,12 @@ namespace Eco.TD.Mods.Recycling
     [RequiresSkill(typeof(TDRecyclingSkill), 2)]
     public class TDClothBeltRecipe : RecipeFamily, IConfigurableRecipe
     {
-        private static EGTools.Core.Resolvers.RecipeDefaultModel Defaults => new RecipeDefaultModel
+        private static RecipeDefaultModel Defaults => new RecipeDefaultModel
         {
             ModelType = typeof(TDClothBeltRecipe).Name,
             Assembly = typeof(TDClothBeltRecipe).AssemblyQualifiedName,
             HiddenName = "Cloth Belt Recycling",
-            LocalizableName = (string)Localizer.DoStr("Cloth Belt Recycling"),
+            LocalizableName = Localizer.DoStr("Cloth Belt Recycling"),
             IngredientList = new List<EGIngredient>() { new EGIngredient("ClothBeltItem", false, 1f, false) },
             ProductList = new List<EGCraftable>()
             {

@@ -15,12 +15,12 @@ namespace Eco.TD.Mods.Recycling
     [RequiresSkill(typeof(TDRecyclingSkill), 2)]
     public class TDClothCapeRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
-        private static EGTools.Core.Resolvers.RecipeDefaultModel Defaults => new RecipeDefaultModel
+        private static RecipeDefaultModel Defaults => new RecipeDefaultModel
         {
             ModelType = typeof(TDClothCapeRecyclingRecipe).Name,
             Assembly = typeof(TDClothCapeRecyclingRecipe).AssemblyQualifiedName,
             HiddenName = "Cloth Cape Recycling",
-            LocalizableName = (string)Localizer.DoStr("Cloth Cape Recycling"),
+            LocalizableName = Localizer.DoStr("Cloth Cape Recycling"),
             IngredientList = new List<EGIngredient>() { new EGIngredient("ClothCapeItem", false, 1f, false) },
             ProductList = new List<EGCraftable>()
             {

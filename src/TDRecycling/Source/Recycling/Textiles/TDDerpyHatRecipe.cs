@@ -15,12 +15,12 @@ namespace Eco.TD.Mods.Recycling
     [RequiresSkill(typeof(TDRecyclingSkill), 2)]
     public class TDDerpyHatRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
-        private static EGTools.Core.Resolvers.RecipeDefaultModel Defaults => new RecipeDefaultModel
+        private static RecipeDefaultModel Defaults => new RecipeDefaultModel
         {
             ModelType = typeof(TDDerpyHatRecyclingRecipe).Name,
             Assembly = typeof(TDDerpyHatRecyclingRecipe).AssemblyQualifiedName,
             HiddenName = "Derpy Hat Recycling",
-            LocalizableName = (string)Localizer.DoStr("Derpy Hat Recycling"),
+            LocalizableName = Localizer.DoStr("Derpy Hat Recycling"),
             IngredientList = new List<EGIngredient>() { new EGIngredient("DerpyHatItem", false, 1f, false) },
             ProductList = new List<EGCraftable>()
             {

@@ -15,12 +15,12 @@ namespace Eco.TD.Mods.Recycling
     [RequiresSkill(typeof(TDRecyclingSkill), 2)]
     public class TDGigotSleeveShirtRecyclingRecipe : RecipeFamily, IConfigurableRecipe
     {
-        private static EGTools.Core.Resolvers.RecipeDefaultModel Defaults => new RecipeDefaultModel
+        private static RecipeDefaultModel Defaults => new RecipeDefaultModel
         {
             ModelType = typeof(TDGigotSleeveShirtRecyclingRecipe).Name,
             Assembly = typeof(TDGigotSleeveShirtRecyclingRecipe).AssemblyQualifiedName,
             HiddenName = "Gigot Sleeve Shirt Recycling",
-            LocalizableName = (string)Localizer.DoStr("Gigot Sleeve Shirt Recycling"),
+            LocalizableName = Localizer.DoStr("Gigot Sleeve Shirt Recycling"),
             IngredientList = new List<EGIngredient>() { new EGIngredient("GigotSleeveShirtItem", false, 1f, false) },
             ProductList = new List<EGCraftable>()
             {
