@@ -17,7 +17,7 @@ using Eco.Gameplay.Components;
 
 namespace Eco.TD.Mods.Recycling
 {
-    [RequiresSkill(typeof(TDRecyclingSkill), 1)]
+    [RequiresSkill(typeof(TDRecyclingSkill), 2)]
     public class TDCompostSpoiledFoodRecipe : RecipeFamily, IConfigurableRecipe
     {
         private static RecipeDefaultModel Defaults => new()
